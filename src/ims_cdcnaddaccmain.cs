@@ -21,7 +21,7 @@ namespace ims_cdcnadddcn
 	/// objects, has to be serializable wherever an instance gets serialized.
 	/// </summary>
 	[Serializable]
-    internal sealed class ims_cdcnaddaccmain : CILBO
+    internal sealed partial class ims_cdcnaddaccmain : CILBO
     {
         private IIlboCallOut objActEx;
         private ApplicationCallOut oAppCallOut;

@@ -224,7 +224,7 @@ namespace ims_cdcnadddcn
 						sInnerText = string.Empty;
 						if(hasControlExtensions)
 						{
-							controlExtensions.ExecuteCETask(this,"ims_cdcnadddcn","ims_cdcnaddaccmain",rsState.Control,rsState.EventDetails, out sInnerText); 
+							controlExtensions.ExecuteCETask(this,"ims_cdcnadddcn","ims_cdcnaddaccmain",rsState.Control,rsState.EventDetails, ref sInnerText); 
 							rsTarget.TargetURL=sInnerText;
 						}
 						return true;
@@ -241,7 +241,7 @@ namespace ims_cdcnadddcn
 							// The event name is stored in the context first, and the same hidden
 							// value of the select link control is then passed to the dynamic link.
 							SetContextValue("ICT_DYNAMIC_EVENTNAME",m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							oDlink.ExecuteDynamicLinkTask("ims_cdcnadddcn","ims_cdcnaddaccmain",rsState.Control,m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty,out sInnerText);
+							oDlink.ExecuteDynamicLinkTask("ims_cdcnadddcn","ims_cdcnaddaccmain",rsState.Control,m_conitk_select_link.GetControlValue("itk_select_link_hv"),String.Empty,ref sInnerText);
 							rsTarget.TargetURL=sInnerText;
 						}
 						return true;
