@@ -1965,6 +1965,7 @@ namespace ims_cdcnadddcn
 						  m_contxtdocdatefrom.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
 						  m_contxtdocnofrom.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
 						  m_contxtolddocnofrom.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
+						  m_contxtreferenceinvoiceno.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
 						  m_contxtto1.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
 						  m_contxtto2.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
 						  m_contxtto3.RenderAsXML(Ramco.VW.RT.Web.Core.RenderType.Value, (System.Xml.XmlNode) oScreenControlsElement); 
