@@ -1568,7 +1568,7 @@ namespace ims_cdcnadddcn
 
 
 		/// <summary>
-		/// Pushes the launching screen's data out to this screen through the data broker. Control
+		/// Pulls the launching screen's data in to this screen through the data broker. Control
 		/// state from an earlier request is cleared first.
 		/// </summary>
 		public override bool PreProcess1()
@@ -1588,13 +1588,13 @@ namespace ims_cdcnadddcn
 				IDataBroker oDataBroker;
 				ISessionManager oSessionManager = (ISessionManager) HttpContext.Current.Session["SessionManager"];
 				oDataBroker = oSessionManager.GetDataBroker();
-				oDataBroker.Transfer(TransferDirection.OUT, "ims_cdcnadddcn", "helponreferencecode");
+				oDataBroker.Transfer(TransferDirection.IN, "ims_cdcnadddcn", "helponreferencecode");
 
 				try
 				{
 					// This second transfer ignores any failure. The first transfer above still
 					// throws.
-					oDataBroker.Transfer(TransferDirection.OUT, "ims_cdcnadddcn", "helponreferencecode");
+					oDataBroker.Transfer(TransferDirection.IN, "ims_cdcnadddcn", "helponreferencecode");
 				}
 				catch(Exception)
 				{}
@@ -1642,7 +1642,7 @@ namespace ims_cdcnadddcn
 				IDataBroker oDataBroker;
 				ISessionManager oSessionManager = (ISessionManager) HttpContext.Current.Session["SessionManager"];
 				oDataBroker = oSessionManager.GetDataBroker();
-				oDataBroker.Transfer(TransferDirection.OUT, "ims_cdcnadddcn", "helponreferencecode");
+				oDataBroker.Transfer(TransferDirection.IN, "ims_cdcnadddcn", "helponreferencecode");
 
 				if (this.bActEx)
 				{
@@ -1717,7 +1717,7 @@ namespace ims_cdcnadddcn
                     base.EndPreProcess2(ar);
                 }
                 // The data transfer happens after the base class finishes its part.
-                oDataBroker.Transfer(TransferDirection.OUT, "ims_cdcnadddcn", "helponreferencecode");
+                oDataBroker.Transfer(TransferDirection.IN, "ims_cdcnadddcn", "helponreferencecode");
 
                 if (this.bActEx)
                 {
