@@ -1,7 +1,7 @@
 // The start: a console program that does the host runtime's part for the activity, and no more.
 // It opens the activity in a live HTTP session whose "SessionManager" is the stand-in's, and
 // drives the screens from typed commands (stdin, or the file named on the command line):
-//   open <ilbo> | post <ilbo> <file.xml> | task <ilbo> <task> [controlId] | close <ilbo>
+//   open <ilbo> [linkId item=value ...] | post <ilbo> <file.xml> | task <ilbo> <task> [controlId] | close <ilbo>
 //   | reply <service> <file.xml>        (--async: tasks and pre-processing through Begin/End)
 // After each command it prints what it got back and the messages the screens recorded.
 namespace Example
@@ -129,7 +129,14 @@ namespace Example
 			switch (words[0])
 			{
 				case "open":
+					// open <ilbo> <linkId> item=value ...: opened by a caller outside this activity on that link.
+					if (words.Length > 2)
+					{
+						var link = Session.Links.Subscribed(Session.Links.SubscribeLink("caller", "caller", ActivityName, words[1], words[2]));
+						foreach (string pair in words.Skip(3)) link.Values[pair.Split('=')[0]] = pair.Substring(pair.IndexOf('=') + 1);
+					}
 					output.WriteLine(Open(words[1]).OuterXml);
+					output.WriteLine("url: " + Screen(words[1]).GetDisplayURL(""));
 					break;
 				case "post":
 					Post(words[1], Load(words[2]));

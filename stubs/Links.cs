@@ -40,6 +40,8 @@ namespace Ramco.VW.RT.Web.Core
 			return subscribed.FindLast(l => l.TargetActivity == activity && l.TargetIlbo == ilbo);
 		}
 
+		public Link Subscribed(long link) { return subscribed[(int)link]; }
+
 		public long SubscribeLink(string srcActivity, string srcIlbo, string tgtActivity, string tgtIlbo, string linkId)
 		{
 			subscribed.Add(new Link { Id = linkId, SourceActivity = srcActivity, SourceIlbo = srcIlbo, TargetActivity = tgtActivity, TargetIlbo = tgtIlbo });
@@ -48,7 +50,7 @@ namespace Ramco.VW.RT.Web.Core
 
 		public void SubscribeData(long link, string dataItem, FlowAttribute flow, bool flag, string ilbo, string controlId, string viewName)
 		{
-			subscribed[(int)link].Items.Add(new Item { Name = dataItem, Flow = flow, Ilbo = ilbo, Control = controlId, View = viewName });
+			Subscribed(link).Items.Add(new Item { Name = dataItem, Flow = flow, Ilbo = ilbo, Control = controlId, View = viewName });
 		}
 
 		public void Transfer(TransferDirection dir, string activity, string ilbo)
