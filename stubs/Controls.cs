@@ -38,7 +38,6 @@ namespace Ramco.VW.RT.Web.Controls
 	public class Edit : IControl
 	{
 		protected string id;
-		protected ControlType type;
 		protected readonly List<string> views = new List<string>();
 		// view -> instance -> value; single-value controls keep instance 0 only.
 		protected readonly Dictionary<string, Dictionary<long, string>> values = new Dictionary<string, Dictionary<long, string>>();
@@ -47,7 +46,7 @@ namespace Ramco.VW.RT.Web.Controls
 		public virtual long RowCount { get { return 1; } }
 		protected virtual long Row(long instance) { return 0; }
 
-		public void SetIdentity(string controlId, ControlType controlType) { id = controlId; type = controlType; }
+		public void SetIdentity(string controlId, ControlType controlType) { id = controlId; }
 
 		public virtual void Clear() { values.Clear(); }
 
