@@ -93,7 +93,7 @@ namespace Ramco.VW.RT.Web.Controls
 
 		protected static XmlElement Element(XmlNode parent, string name, string attribute, string value)
 		{
-			XmlElement element = (parent.OwnerDocument ?? (XmlDocument)parent).CreateElement(name);
+			XmlElement element = parent.OwnerDocument.CreateElement(name);
 			element.SetAttribute(attribute, value);
 			parent.AppendChild(element);
 			return element;

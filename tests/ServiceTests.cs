@@ -12,6 +12,12 @@ public class ServiceTests
 		host.Session.Services.Reply(service, Xml("<mtd>" + segments + "</mtd>").OwnerDocument);
 	}
 
+	static bool RunTask(Host host, string ilbo, string task, out string url)
+	{
+		XmlElement target;
+		return host.Task(ilbo, task, "", out url, out target);
+	}
+
 	static string Post(string id, string value)
 	{
 		return "<s fc='' ihsp='' ivsp=''><cs><c n='" + id + "'><v n='" + id + "'>" + value + "</v></c></cs></s>";
@@ -55,8 +61,7 @@ public class ServiceTests
 			host.Post(Main, Xml(Post("txtcust_code", "C7")));
 			Reply(host, service, "<seg n='le__hdrseg'><di n='itk_text_01'>answered</di></seg>");
 			string url;
-			XmlElement target;
-			Assert.True(host.Task(Main, task, "", out url, out target));
+			Assert.True(RunTask(host, Main, task, out url));
 			Assert.Empty(host.TakeMessages());
 			Assert.Contains("<di n=\"cust_code\">C7</di>", host.Session.Services.LastRequest);
 			Assert.Equal("answered", Value(host.Render(Main, task), "itk_text_01", "itk_text_01"));
@@ -72,8 +77,7 @@ public class ServiceTests
 		host.Open(Main);
 		Reply(host, "cdccrnotesrprintb", "<seg n='rpt'><di n='line'>printed</di></seg>");
 		string url;
-		XmlElement target;
-		Assert.True(host.Task(Main, "cdcmainscprintbtr", "", out url, out target));
+		Assert.True(RunTask(host, Main, "cdcmainscprintbtr", out url));
 		Assert.Empty(host.TakeMessages());
 		Assert.Equal("rm_cdcn_ac_report_en.aspx", url);
 		Assert.Contains("printed", host.Session.ReportContext["rm_cdcn_ac_report_en"]);
@@ -88,8 +92,7 @@ public class ServiceTests
 		host.Open(Main);
 		Reply(host, "cdccrnotesrcdcnac", "<err n='CDC01'>Customer is blocked</err>");
 		string url;
-		XmlElement target;
-		Assert.False(host.Task(Main, "cdcmainsccdcnactr", "", out url, out target));
+		Assert.False(RunTask(host, Main, "cdcmainsccdcnactr", out url));
 		Assert.Contains("CDC01 Customer is blocked", string.Join("\n", host.TakeMessages()));
 	}
 
@@ -113,8 +116,7 @@ public class ServiceTests
 
 		Reply(host, search, "<seg n='searcrmlout'><r i='1'><di n='" + item + "'>S1</di></r><r i='2'><di n='" + item + "'>S2</di></r></seg>");
 		string url;
-		XmlElement target;
-		Assert.True(host.Task(ilbo, searchTask, "", out url, out target));
+		Assert.True(RunTask(host, ilbo, searchTask, out url));
 		Assert.Empty(host.TakeMessages());
 		XmlNode grid = host.Render(ilbo, searchTask).SelectSingleNode("ci/c[@n='mlsearchresults1']");
 		Assert.Equal("S2", grid.SelectSingleNode("r[@i='2']/v[@n='" + column + "']").InnerText);
