@@ -85,7 +85,11 @@ namespace Example
 			}
 			else result = screen.PerformTask(controlId, task, string.Empty, out url);
 			if (Session.Links.LastLaunch != launched && Session.Links.LastLaunch[0] == ActivityName)
+			{
+				// The launched screen is told its caller: GetScreenData opens a help screen in help mode only then.
+				Screen(Session.Links.LastLaunch[1]).SetContextValue("ICT_PARENTILBO", ilbo);
 				target = Open(Session.Links.LastLaunch[1]);
+			}
 			return result;
 		}
 

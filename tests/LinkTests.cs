@@ -36,6 +36,7 @@ public class LinkTests
 		string url;
 		XmlElement help = RunTask(host, Main, "cdcmainscrefdonhp", out url);
 		Assert.Equal("ims_cdcnadddcn_helpondocument.htm", url);
+		Assert.Equal("HELP", ((XmlElement)help.SelectSingleNode(".//ii")).GetAttribute("ttype"));
 		Assert.Equal("C1", Value(help, "dspcustomercode", "dspcustomercode"));
 		Assert.Equal("R1", Value(help, "dspreferencecode", "dspreferencecode"));
 		Assert.Equal("INR", Value(help, "dspcurrency", "dspcurrency"));
