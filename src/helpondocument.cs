@@ -44,7 +44,7 @@ namespace ims_cdcnadddcn
 		/// <summary>
 		/// All control objects are created before any extension hook runs, because hooks receive
 		/// htContextItems and may reach the controls. AddViewInfo and InitializeControls run last,
-		/// after the screen definition has been loaded.
+		/// after the screen definition has been loaded, each followed by its extension hook.
 		/// </summary>
 		public helpondocument()
 		{
@@ -145,14 +145,6 @@ namespace ims_cdcnadddcn
 			{
 				ctrlState  = new Plf.Ui.Ramco.Utility.ControlState();
 				oReportCtrl  = new  Plf.Ui.Ramco.Utility.EzReport();
-				if((bActEx))
-				{
-				   objActEx.Constructor_After_AddViewInfo(ref htContextItems);
-				}
-				if((bActEx))
-				{
-				   objActEx.Constructor_After_InitializeControls(ref htContextItems);
-				}
 				// These ICT_ values go through the overridden SetContextValue, so they land in
 				// htContextItems and the extension's SetContextValue hooks see them.
 				SetContextValue("ICT_COMPONENTNAME"  , "NCDCN" );
@@ -161,10 +153,6 @@ namespace ims_cdcnadddcn
 				SetContextValue("ICT_ACTIVITYDESCRIPTION"  , "Create Account Based  Note" );
 				SetContextValue("ICT_ILBOCODE"  , "helpondocument" );
 				SetContextValue("ICT_ILBODESCRIPTION"  , "Help On Document" );
-				if((bActEx))
-				{
-				   objActEx.Constructor_End(ref htContextItems);
-				}
 				// The session must hold a "SessionManager" entry; otherwise the cast yields null
 				// and the next call throws. The same holds in every method that reads it.
 				Ramco.VW.RT.Web.Core.ISessionManager oSessionMgr = (Ramco.VW.RT.Web.Core.ISessionManager) System.Web.HttpContext.Current.Session["SessionManager"];
@@ -175,7 +163,19 @@ namespace ims_cdcnadddcn
 				// register views and identities against it.
 				base.LoadILBODefinition("NCDCN","ims_cdcnadddcn", "helpondocument");
 				AddViewInfo();
+				if((bActEx))
+				{
+				   objActEx.Constructor_After_AddViewInfo(ref htContextItems);
+				}
 				InitializeControls();
+				if((bActEx))
+				{
+				   objActEx.Constructor_After_InitializeControls(ref htContextItems);
+				}
+				if((bActEx))
+				{
+				   objActEx.Constructor_End(ref htContextItems);
+				}
 			}
 			catch(System.Exception oEx)
 			{
@@ -1866,7 +1866,7 @@ namespace ims_cdcnadddcn
 						oInstObjectsElement.SetAttribute("at" , (string)GetContextValue("ICT_ACTIVE_TAB")); 
 						// A help launch is recorded once per screen instance. ICT_HELPTASK_TYPE
 						// keeps "HELP" after SCT_LASTTASK_TYPE is cleared below.
-						if (((string)oAppEnvoiroment.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && (GetContextValue("ICT_PARENTILBO") != null) && (oAppEnvoiroment.GetContextValue("ICT_HELPTASK_TYPE")) == null)
+						if (((string)oAppEnvoiroment.GetContextValue("SCT_LASTTASK_TYPE")) == "HELP" && (GetContextValue("ICT_PARENTILBO") != null) && (GetContextValue("ICT_HELPTASK_TYPE")) == null)
 						{
 							SetContextValue("ICT_HELPTASK_TYPE", (oAppEnvoiroment.GetContextValue("SCT_LASTTASK_TYPE")));
 						}

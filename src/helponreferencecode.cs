@@ -158,15 +158,6 @@ namespace ims_cdcnadddcn
 				ctrlState = new Plf.Ui.Ramco.Utility.ControlState() ;
 				oReportCtrl = new EzReport() ;
 
-				if (this.bActEx)
-				{
-					this.objActEx.Constructor_After_AddViewInfo(ref this.htContextItems) ;
-				}
-
-				if (this.bActEx)
-				{
-					this.objActEx.Constructor_After_InitializeControls(ref this.htContextItems) ;
-				}
 				// These identity values go into htContextItems through SetContextValue, which also
 				// raises the SetContextValue hooks when bActEx is true.
 				this.SetContextValue("ICT_COMPONENTNAME", "NCDCN") ;
@@ -175,11 +166,6 @@ namespace ims_cdcnadddcn
 				this.SetContextValue("ICT_ACTIVITYDESCRIPTION", "Create Account Based  Note") ;
 				this.SetContextValue("ICT_ILBOCODE", "helponreferencecode") ;
 				this.SetContextValue("ICT_ILBODESCRIPTION", "Help On Reference Code") ;
-
-				if (this.bActEx)
-				{
-					this.objActEx.Constructor_End(ref this.htContextItems) ;
-				}
 
 				ISessionManager oTempSessionManager = (ISessionManager) HttpContext.Current.Session["SessionManager"];
 				IContext oLocalContext = oTempSessionManager.GetContextObject();
@@ -195,7 +181,20 @@ namespace ims_cdcnadddcn
 
 				this.AddViewInfo() ;
 	
+				if (this.bActEx)
+				{
+					this.objActEx.Constructor_After_AddViewInfo(ref this.htContextItems) ;
+				}
+
 				this.InitializeControls() ;
+				if (this.bActEx)
+				{
+					this.objActEx.Constructor_After_InitializeControls(ref this.htContextItems) ;
+				}
+				if (this.bActEx)
+				{
+					this.objActEx.Constructor_End(ref this.htContextItems) ;
+				}
 			}
 
 			catch( System.Exception e)
@@ -1987,7 +1986,7 @@ namespace ims_cdcnadddcn
                     // The help type is recorded only on the first render after a help launch (only
                     // while ICT_HELPTASK_TYPE is still null). After that, the stored value decides
                     // ttype.
-                    if ((string)objContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && objContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+                    if ((string)objContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
                     {
                         SetContextValue("ICT_HELPTASK_TYPE", objContext.GetContextValue("SCT_LASTTASK_TYPE"));
                     }

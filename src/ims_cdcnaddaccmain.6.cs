@@ -50,7 +50,7 @@ namespace ims_cdcnadddcn
 					// request, which has an empty tab name.
 					An_RootElement.SetAttribute("at", (string)GetContextValue("ICT_ACTIVE_TAB")); //Setting Ilbo Active Tab to Schema
 					//Multiple Error Fix Back button
-					if((string)iContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && iContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if((string)iContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE", iContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}

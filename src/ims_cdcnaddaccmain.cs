@@ -184,15 +184,6 @@ namespace ims_cdcnadddcn
                 ctrlState = new ControlState();
                 oReportCtrl = new EzReport();
 
-                // Both hooks are called back to back, before AddViewInfo and InitializeControls
-                // have actually run further down. An extension that relies on the view or control
-                // setup being complete at these hooks will not find it done yet.
-                if (bActEx)
-                { objActEx.Constructor_After_AddViewInfo(ref htContextItems); }
-
-                if (bActEx)
-                { objActEx.Constructor_After_InitializeControls(ref htContextItems); }
-
                 // These context values identify the screen by component, activity and ILBO code,
                 // and they are set before the definition loads.
                 SetContextValue("ICT_COMPONENTNAME", @"NCDCN");
@@ -201,12 +192,6 @@ namespace ims_cdcnadddcn
                 SetContextValue("ICT_ACTIVITYDESCRIPTION", @"Create Account Based  Note");
                 SetContextValue("ICT_ILBOCODE", @"ims_cdcnaddaccmain");
                 SetContextValue("ICT_ILBODESCRIPTION", @"Create Account Based  Note");
-
-                // Constructor_End fires before the session lookup, the custom URL check,
-                // LoadILBODefinition, AddViewInfo and InitializeControls. The constructor has not
-                // truly finished at this point.
-                if (bActEx)
-                { objActEx.Constructor_End(ref htContextItems); }
 
 
                 // This needs a live HTTP request whose session holds a "SessionManager" entry.
@@ -223,7 +208,13 @@ namespace ims_cdcnadddcn
                 base.LoadILBODefinition(@"NCDCN", @"ims_cdcnadddcn", @"ims_cdcnaddaccmain");
 
                 AddViewInfo();
+                if (bActEx)
+                { objActEx.Constructor_After_AddViewInfo(ref htContextItems); }
                 InitializeControls();				
+                if (bActEx)
+                { objActEx.Constructor_After_InitializeControls(ref htContextItems); }
+                if (bActEx)
+                { objActEx.Constructor_End(ref htContextItems); }
 				 
 			}
 			catch(Exception er)

@@ -192,15 +192,7 @@ namespace ims_cdcnadddcn
 				ctrlState = new ControlState();
 				oReportCtrl = new EzReport();
 
-		// After-AddViewInfo
-				if (bActEx)
-                   objActEx.Constructor_After_AddViewInfo(ref htContextItems);
-		
 
-		// After-InitializeUI
-				if (bActEx)
-                    objActEx.Constructor_After_InitializeControls(ref htContextItems);
-		
 				// These context values identify the component, activity and screen to the
 				// framework and the callouts. They go through SetContextValue, so they land in
 				// htContextItems.
@@ -211,10 +203,6 @@ namespace ims_cdcnadddcn
 				SetContextValue("ICT_ILBOCODE", "selectdrcrnote");
 				SetContextValue("ICT_ILBODESCRIPTION", "Select Debit Credit Note");
 
-		// After-Constructor	 	 
-				if (bActEx)
-                    objActEx.Constructor_End(ref htContextItems);
-                
 
 				// A "SessionManager" entry in the current ASP.NET session is a precondition of
 				// nearly every method here. If it is missing, the cast yields null and the next
@@ -230,8 +218,20 @@ namespace ims_cdcnadddcn
                 LoadILBODefinition("NCDCN", "ims_cdcnadddcn", "selectdrcrnote");
 				//Adding ViewInfo into Context Object
 				AddViewInfo();
+		// After-AddViewInfo
+				if (bActEx)
+                   objActEx.Constructor_After_AddViewInfo(ref htContextItems);
+		
 				//Initializing the Control after Adding ViewInfo into Context Object
 				InitializeControls();
+		// After-InitializeUI
+				if (bActEx)
+                    objActEx.Constructor_After_InitializeControls(ref htContextItems);
+		
+		// After-Constructor	 	 
+				if (bActEx)
+                    objActEx.Constructor_End(ref htContextItems);
+                
 			}
 			catch(Exception ccexp)
 			{
@@ -1823,7 +1823,7 @@ namespace ims_cdcnadddcn
 					// A screen opened through a help task remembers that fact in its own context,
 					// but only the first time it is seen. The check for a null ICT_HELPTASK_TYPE
 					// stops later renders from overwriting it.
-					if ((string) appContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null &&  appContext.GetContextValue("ICT_HELPTASK_TYPE") == null)
+					if ((string) appContext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null &&  GetContextValue("ICT_HELPTASK_TYPE") == null)
 					{
 						SetContextValue("ICT_HELPTASK_TYPE",(string)appContext.GetContextValue("SCT_LASTTASK_TYPE"));
 					}                    
