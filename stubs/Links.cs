@@ -98,6 +98,8 @@ namespace Ramco.VW.RT.Web.Core
 
 		public string EndLaunchScreenObject(IAsyncResult ar)
 		{
+			// A call that ended with SetAsyncException raises its error here, as an End method does.
+			if (((VWAsyncResult)ar).Error != null) throw ((VWAsyncResult)ar).Error;
 			return ((VWAsyncResult)ar).ResponseState.TargetURL;
 		}
 	}

@@ -94,6 +94,9 @@ public class ServiceTests
 		string url;
 		Assert.False(RunTask(host, Main, "cdcmainsccdcnactr", out url));
 		Assert.Contains("CDC01 Customer is blocked", string.Join("\n", host.TakeMessages()));
+		Reply(host, "cdcmainscsrtaxcal", "<err n='CDC02'>No tax rate</err>");
+		Assert.False(RunTask(host, Main, "cdcmainsctaxcallk", out url));
+		Assert.Contains("CDC02 No tax rate", string.Join("\n", host.TakeMessages()));
 	}
 
 	[Theory]
