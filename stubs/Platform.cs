@@ -186,7 +186,6 @@ namespace Ramco.VW.RT.Infra { internal static class Marker { } }
 namespace Ramco.VW.RT.Util { internal static class Marker { } }
 namespace Ramco.VW.RT.Misc { internal static class Marker { } }
 namespace Ramco.VWS { internal static class Marker { } }
-namespace Generic { internal static class Marker { } }
 namespace Ramco.Ddt.Services.Web.Proxy.Internal { internal static class Marker { } }
 namespace Plf.Ramco { internal static class Marker { } }
 namespace Plf.Core.Infra.Error { internal static class Marker { } }

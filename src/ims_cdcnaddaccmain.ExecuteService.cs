@@ -11,10 +11,10 @@ namespace ims_cdcnadddcn
 	internal sealed partial class ims_cdcnaddaccmain : CILBO
 	{
 		// One row per service: the service, the task whose state ProcessState records, what that task
-		// renders back in GetTaskData (.7.cs) besides the header ("itk", "state", "grid"; "lists" =
+		// renders back in GetTaskData besides the header ("itk", "state", "grid"; "lists" =
 		// the combo lists of the init service), and the header controls it does not render, which
 		// therefore only go in ("*" = the whole header). Init and fetch run under "tskstdscreeninit",
-		// as in EndExecuteService; fetch returns everything GetScreenData (.6.cs) renders.
+		// as in EndExecuteService; fetch returns everything GetScreenData renders.
 		private static readonly string[][] s_aServices = new string[][]
 		{
 			new string[] { "cdccrnotesrinit", "tskstdscreeninit", "itk lists", "*" },
@@ -37,7 +37,7 @@ namespace ims_cdcnadddcn
 		};
 
 		// Header controls (segment "_hseg"), in GetScreenData's order. The data item is the id without
-		// its three-letter prefix, which is also the name SetDataItem (.3.cs) gives each of them.
+		// its three-letter prefix, which is also the name SetDataItem gives each of them.
 		private static readonly string[] s_aHeaderControls = new string[]
 		{
 			"cmbaccountcode", "cmbaddressid", "cmbbilltype", "cmbcurrency", "cmbdoctype", "cmbdocumentcategory",
@@ -72,7 +72,7 @@ namespace ims_cdcnadddcn
 			"itk_grid_date_01", "18", "itk_grid_numeric_01", "19", "itk_grid_numeric_02", "20"
 		};
 
-		// {view, precision key}: the SCT_<key>_PRECISION context values that AddViewInfo (.2.cs) uses.
+		// {view, precision key}: the SCT_<key>_PRECISION context values that AddViewInfo uses.
 		private static readonly string[] s_aPrecisionKeys = new string[]
 		{
 			"dspexchangerate", "PEXCHRATE", "dsptotalamount", "PAMT", "txtcustomernoteamount", "PAMT",

@@ -1,7 +1,7 @@
 using System;
 using System.Web;
 using Ramco.VWS;
-using Generic;
+using System.Collections.Generic;
 using Ramco.VW.RT.Web.Core;
 using Ramco.VW.RT.Web.Callout;
 using Ramco.VW.RT.State.Mgr;
