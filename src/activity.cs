@@ -346,9 +346,9 @@ namespace ims_cdcnadddcn
 			try{
 			// Errors go to the message list held in the session under "SessionManager"; with no
 			// current request or session this throws and is swallowed below.
-			ISessionManager symg = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"] ;
+			ISessionManager oSMgr = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"] ;
 
-			IMessage oMessage = symg.GetMessageObject();
+			IMessage oMessage = oSMgr.GetMessageObject();
 			
 			// Every error is recorded with severity "5" and no extra detail text.
 			oMessage.AddMessage(sErrNumber,sErrMessage, sMethod, string.Empty, "5");

@@ -1268,8 +1268,8 @@ namespace ims_cdcnadddcn
         /// </summary>
         public override bool EndPerformTask(IAsyncResult ar)
         {
-            VWAsyncResult var = ar as VWAsyncResult;
-            VWRequestState reqState = var.AsyncState as VWRequestState;
+            VWAsyncResult oVWAsyncResult = ar as VWAsyncResult;
+            VWRequestState reqState = oVWAsyncResult.AsyncState as VWRequestState;
             string sReportID = string.Empty;
             string sReportParamValue = string.Empty;
             string sReportPath = string.Empty;
@@ -1303,7 +1303,7 @@ namespace ims_cdcnadddcn
                 oMessage = oSessionManager.GetMessageObject();
                 oReportManager = (IReportManager)oSessionManager.GetContextObject();
                 oContext = oSessionManager.GetContextObject();
-                resState = var.ResponseState;
+                resState = oVWAsyncResult.ResponseState;
 
                 switch (reqState.TaskName)
                 {

@@ -15,7 +15,7 @@ namespace ims_cdcnadddcn
         {
             // The three strings start empty and are only filled by the report task. Every other
             // branch leaves them untouched.
-            string reportName = string.Empty, reportParamNames = string.Empty, reportParamValues = string.Empty;
+            string reportId = string.Empty, reportParamValue = string.Empty, reportPath = string.Empty;
             try
             {
                 #region Custom Code
@@ -63,14 +63,14 @@ namespace ims_cdcnadddcn
                     case "tskstdezreport":
                         contextObject.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
                         lngHandle = dbObject.SubscribeLink("ims_cdcnadddcn", "ims_cdcnaddaccmain", "ezreports", "ezreports", "12429");
-                        // Report name and parameter strings are filled by reference from the event
+                        // The report id, parameter value and path are filled by reference from the event
                         // details. They must be populated before the three controls below are set,
                         // or the linked report screen receives the empty defaults from the top of
                         // the method.
-                        oReportCtrl.PopulateReportParameter((IILBO)this, "NCDCN", "ims_cdcnadddcn", "ims_cdcnaddaccmain", reqState.EventDetails, ref reportName, ref reportParamNames, ref reportParamValues);
-                        m_contxtreportid.SetControlValue("txtreportid", reportName);
-                        m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", reportParamNames);
-                        m_contxtreportpath.SetControlValue("txtreportpath", reportParamValues);
+                        oReportCtrl.PopulateReportParameter((IILBO)this, "NCDCN", "ims_cdcnadddcn", "ims_cdcnaddaccmain", reqState.EventDetails, ref reportId, ref reportParamValue, ref reportPath);
+                        m_contxtreportid.SetControlValue("txtreportid", reportId);
+                        m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", reportParamValue);
+                        m_contxtreportpath.SetControlValue("txtreportpath", reportPath);
                         // These flowIn subscriptions copy the control values just written into the
                         // report link, so the SetControlValue calls above have to stay ahead of
                         // them.

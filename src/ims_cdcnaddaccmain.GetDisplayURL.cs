@@ -23,16 +23,16 @@ internal sealed partial class ims_cdcnaddaccmain : Ramco.VW.RT.Web.Core.CILBO
     else
       throw new System.Exception("Invalid TabName") ;
     }
-    catch ( System.Exception exj_1 )
+    catch ( System.Exception e )
     {
       if ( bActEx == true ) 
       {
-        objActEx.GetDisplayURL_ErrHdlr ( ref sTabName, ref exj_1 ) ;
+        objActEx.GetDisplayURL_ErrHdlr ( ref sTabName, ref e ) ;
       }
-      this.FillMessageObject("ims_cdcnaddaccmain : GetDisplayURL(sTabName = \"" + sTabName + "\")", "ILBO0018", exj_1.Message) ;
+      this.FillMessageObject("ims_cdcnaddaccmain : GetDisplayURL(sTabName = \"" + sTabName + "\")", "ILBO0018", e.Message) ;
       // Rethrown after logging so callers still see the failure, keeping the original exception as
       // inner.
-      throw new System.Exception ( exj_1.Message, exj_1 ) ;
+      throw new System.Exception ( e.Message, e ) ;
     }
   }
 

@@ -33,7 +33,7 @@ namespace ims_cdcnadddcn
 			IContext oContext;
 			IReportManager oRptMgr;
 			bool bReturn = false;
-			ISessionManager lxSession;
+			ISessionManager oSessionManager;
 			try
 			{
 				// The action extension's start hook runs before anything else. Because sTargetURL
@@ -58,14 +58,14 @@ namespace ims_cdcnadddcn
 				// This depends on the session holding a "SessionManager" entry. If it does not,
 				// the cast or the next call throws, and the catch block records the error and
 				// returns false.
-				lxSession = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
-				oDataBroker = lxSession.GetDataBroker();
-				oScrObjLauncher = lxSession.GetScreenObjectLauncher();
-				oMessageObj = lxSession.GetMessageObject();
+				oSessionManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
+				oDataBroker = oSessionManager.GetDataBroker();
+				oScrObjLauncher = oSessionManager.GetScreenObjectLauncher();
+				oMessageObj = oSessionManager.GetMessageObject();
 				// The report manager and the context come from the same GetContextObject call,
 				// seen through two interfaces. Only the print case uses the report-manager view.
-				oRptMgr = (IReportManager)(object)lxSession.GetContextObject();
-				oContext = lxSession.GetContextObject();
+				oRptMgr = (IReportManager)(object)oSessionManager.GetContextObject();
+				oContext = oSessionManager.GetContextObject();
 				
 				// Most cases follow one of three patterns. UI and TRANS cases run one back-end
 				// service to refresh fields. HELP and LINK cases subscribe data to another screen
@@ -100,17 +100,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesraccoun");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						// When the service fails, the method returns false and leaves sTargetURL
 						// empty, so the screen stays where it is. The error detail is assumed to
@@ -127,17 +127,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesraccout");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -154,17 +154,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrcdcnac");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -178,17 +178,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrcdcnad");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -202,17 +202,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrcurren");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -226,17 +226,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrdocumc");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -250,17 +250,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrdocumt");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -274,17 +274,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrfinanc");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -298,17 +298,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrmode1");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -322,17 +322,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrrefere");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -346,17 +346,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrschemc");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -370,17 +370,17 @@ namespace ims_cdcnadddcn
 						oContext.SetContextValue("SCT_LASTTASK_TYPE","UI");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrusage1");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -561,12 +561,12 @@ namespace ims_cdcnadddcn
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdcmainscsrtaxcal");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -605,17 +605,17 @@ namespace ims_cdcnadddcn
 						SetContextValue("ICT_REPORT_TYPE", "crystal");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_After_Context(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						if(bActEx)
 						{
 							
-							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
+							objActEx.PerformTask_Before_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker);
 						}
 						bExecService = ExecuteService("cdccrnotesrprintb");
 						if(bActEx)
 						{
-							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+							objActEx.PerformTask_After_ExecuteService(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext,  ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 						}
 						if(!bExecService)
 						{
@@ -625,7 +625,7 @@ namespace ims_cdcnadddcn
 						// The output of the print service is stored under the report context name
 						// just before the redirect. The report page named below depends on finding
 						// it under that same key, so the two strings must match.
-						oRptMgr.SetRPTContextValue("rm_cdcn_ac_report_en", lxSession.GetServiceExecutor().GetLastOutMTD());
+						oRptMgr.SetRPTContextValue("rm_cdcn_ac_report_en", oSessionManager.GetServiceExecutor().GetLastOutMTD());
 						sTargetURL = "rm_cdcn_ac_report_en.aspx";
 						bReturn =  true;
 						break;
@@ -639,7 +639,7 @@ namespace ims_cdcnadddcn
 						{
 							if(bActEx)
 							{
-								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 							}
 							bReturn =  true;
 							break;
@@ -653,7 +653,7 @@ namespace ims_cdcnadddcn
 						{
 							if(bActEx)
 							{
-								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 							}
 							bReturn =  true;
 							break;
@@ -672,7 +672,7 @@ namespace ims_cdcnadddcn
 						{
 							if(bActEx)
 							{
-								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref lxSession, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
+								objActEx.PerformTask_End(sControlID,sEventName,sEventDetails,ref sTargetURL, ref htContextItems, ref oContext, ref oSessionManager, ref oMessageObj, ref oScrObjLauncher, ref oDataBroker, ref bExecService);
 							}
 							bReturn =  true;
 							break;
