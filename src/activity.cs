@@ -302,7 +302,7 @@ namespace ims_cdcnadddcn
 			{ 
 				// Reading a name that was never set throws KeyNotFoundException, so callers must
 				// set a value with SetContextValue before reading it, and a null name also throws.
-				return (object)this.htContextItems[sContextName];
+				return this.htContextItems[sContextName];
 			} 
 			catch ( Exception err )
 			{ 

@@ -1085,7 +1085,7 @@ namespace ims_cdcnadddcn
 
 						if ( bCE )
 						{
-							return (bool)oCE.ExecuteCETask(this, "ims_cdcnadddcn", "helponreferencecode", sControlID, sEventDetails, ref sTargetURL);
+							return oCE.ExecuteCETask(this, "ims_cdcnadddcn", "helponreferencecode", sControlID, sEventDetails, ref sTargetURL);
 						}
 						break;
 					}
@@ -1098,7 +1098,7 @@ namespace ims_cdcnadddcn
 							// The chosen link key is stored in ICT_DYNAMIC_EVENTNAME before the
 							// link runs, so the link handler can read it from context.
 							this.SetContextValue("ICT_DYNAMIC_EVENTNAME", m_conitk_select_link.GetControlValue("itk_select_link_hv"));
-							return (bool)this.oDlink.ExecuteDynamicLinkTask("ims_cdcnadddcn", "helponreferencecode", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, ref sTargetURL);
+							return this.oDlink.ExecuteDynamicLinkTask("ims_cdcnadddcn", "helponreferencecode", sControlID, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty, ref sTargetURL);
 						}
 						break;
 					}

@@ -528,16 +528,14 @@ namespace ims_cdcnadddcn
                     // Closing a linked screen needs no service call. An empty response state is
                     // completed synchronously so the page can simply refresh.
                     case "tskstdclink":
-                        VWResponseState respState = new VWResponseState();
-                        return sessionMgr.SetAsyncCompleted(respState);
+                        return sessionMgr.SetAsyncCompleted(new VWResponseState());
 
                     #endregion BES_ControlCodeGeneration_BeginTaskBody_Link
                     #region ControlCode  tskstdlink
                     // Same as the close-link case: nothing is fetched or saved, and the task only
                     // completes with an empty response.
                     case "tskstdlink":
-                        VWResponseState respState1 = new VWResponseState();
-                        return sessionMgr.SetAsyncCompleted(respState1);
+                        return sessionMgr.SetAsyncCompleted(new VWResponseState());
 
                     #endregion BES_ControlCodeGeneration_BeginTaskBody_Link
                     #region Custom Code

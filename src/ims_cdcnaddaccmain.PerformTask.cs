@@ -64,7 +64,7 @@ namespace ims_cdcnadddcn
 				oMessageObj = oSessionManager.GetMessageObject();
 				// The report manager and the context come from the same GetContextObject call,
 				// seen through two interfaces. Only the print case uses the report-manager view.
-				oRptMgr = (IReportManager)(object)oSessionManager.GetContextObject();
+				oRptMgr = (IReportManager)oSessionManager.GetContextObject();
 				oContext = oSessionManager.GetContextObject();
 				
 				// Most cases follow one of three patterns. UI and TRANS cases run one back-end

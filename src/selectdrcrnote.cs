@@ -674,7 +674,7 @@ namespace ims_cdcnadddcn
 							// nInstance counts selected rows, not grid rows. The Nth selected row
 							// is first turned into its grid row index. For example, if rows 2, 5
 							// and 9 are selected, instance 2 reads row 5.
-							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);;
+							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);
 							// Column 3 is the batch number, column 4 the document number and
 							// column 8 the old document number. These match the response bindings
 							// of the search service.
@@ -682,12 +682,12 @@ namespace ims_cdcnadddcn
 						}
 						else if (sDataItemName == "documentno")
 						{
-							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);;
+							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);
 							sValue = m_conmlsearchresults1.GetControlValue("4", lRow);
 						}
 						else if (sDataItemName == "olddocno")
 						{
-							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);;
+							long lRow = m_conmlsearchresults1.GetNthSelectedRow(nInstance);
 							sValue = m_conmlsearchresults1.GetControlValue("8", lRow);
 						}
 						else 
