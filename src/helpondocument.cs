@@ -1598,7 +1598,7 @@ namespace ims_cdcnadddcn
 				   objActEx.PreProcess2_Start(ref htContextItems);
 				}
 				reqState.ServiceName = "cdchlpdocsrinit";
-				reqState.TransactionScope = 2;
+				reqState.TransactionScope = Ramco.VW.RT.State.TransactionScope.TASK;
 				return BeginExecuteService(cb,reqState);
 			}
 			catch(System.Exception oEx)
@@ -1691,7 +1691,7 @@ namespace ims_cdcnadddcn
 				   objActEx.PreProcess3_Start(ref htContextItems);
 				}
 				reqState.ServiceName = "cdchlpdocsrfet";
-				reqState.TransactionScope = 2;
+				reqState.TransactionScope = Ramco.VW.RT.State.TransactionScope.TASK;
 				return BeginExecuteService(cb,reqState);
 			}
 			catch(System.Exception oEx)

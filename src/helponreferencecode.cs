@@ -1787,7 +1787,7 @@ namespace ims_cdcnadddcn
 
                 reqState.ServiceName = "cdchlprefsrfet";
                 // The fetch uses transaction scope 2, while the search uses 0.
-                reqState.TransactionScope = 2;
+                reqState.TransactionScope = Ramco.VW.RT.State.TransactionScope.TASK;
 
                 return BeginExecuteService(cb, reqState);
 

@@ -1592,7 +1592,7 @@ namespace ims_cdcnadddcn
                 if (bActEx)
                     objActEx.PreProcess2_Start(ref htContextItems);
                 ((VWMsgRequest)reqState).ServiceName = "cdcsldrcrsrinit";
-                ((VWMsgRequest)reqState).TransactionScope = 2;
+                ((VWMsgRequest)reqState).TransactionScope = Ramco.VW.RT.State.TransactionScope.TASK;
 				return BeginExecuteService(cb,reqState);
 			}
 			catch(Exception pp2bp)
@@ -1671,7 +1671,7 @@ namespace ims_cdcnadddcn
                 if (bActEx)
                     objActEx.PreProcess3_Start(ref htContextItems);
                 ((VWMsgRequest)reqState).ServiceName = "cdcsldrcrsrfet";
-                ((VWMsgRequest)reqState).TransactionScope = 2;
+                ((VWMsgRequest)reqState).TransactionScope = Ramco.VW.RT.State.TransactionScope.TASK;
 				return BeginExecuteService(cb,reqState);
 			}
 			catch(Exception pp3bp)
