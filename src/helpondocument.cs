@@ -1278,7 +1278,7 @@ namespace ims_cdcnadddcn
 						{
 							return base.EndPerformTask(ar);
 						}
-						// PerformTask_End runs only on this default path here, unlike the
+						// EndPerformTask_End runs only on this default path here, unlike the
 						// synchronous version.
 						if((bActEx))
 						{

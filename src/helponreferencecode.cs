@@ -1626,7 +1626,7 @@ namespace ims_cdcnadddcn
 
 
 		/// <summary>
-		/// Same OUT transfer as PreProcess1. This method returns true whatever the base class
+		/// Same IN transfer as PreProcess1. This method returns true whatever the base class
 		/// returns.
 		/// </summary>
 		public override bool PreProcess2()

@@ -62,7 +62,7 @@ namespace ims_cdcnadddcn
 				oDataBroker = oSessionManager.GetDataBroker();
 				oScrObjLauncher = oSessionManager.GetScreenObjectLauncher();
 				oMessageObj = oSessionManager.GetMessageObject();
-				// The report manager and the context come from the same GetContextObject call,
+				// The report manager and the context are the one context object,
 				// seen through two interfaces. Only the print case uses the report-manager view.
 				oRptMgr = (IReportManager)oSessionManager.GetContextObject();
 				oContext = oSessionManager.GetContextObject();
